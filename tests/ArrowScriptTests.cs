@@ -55,8 +55,8 @@ public class ArrowScriptTests {
 	}
 
 	[Theory]
-	[InlineData (0, 4, 5, 6, 9, 10, 16, 17)]
-	[InlineData (1, 1, 2, 7, 8, 14, 21, 11, 12, 13)]
+	[InlineData (0, 9, 10, 16, 17)]
+	[InlineData (1, 1, 2, 4, 5, 6, 7, 8, 14, 21, 11, 12, 13)]
 	[InlineData (2, 15, 18, 19, 20)]
 	[InlineData (-1, 0, 3, 22)]
 	public void LevelsFaceTheirMarker (int marker, params int[] levels) {
