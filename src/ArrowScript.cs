@@ -70,15 +70,11 @@ public class ArrowScript : MonoBehaviour {
 			}
 		}
 
-		if(curLevel == 4 && count == 0){
+		if(curLevel == 13){
 			transform.LookAt (directions [0]);
 		}
 
-		if((curLevel == 5 && count == 0)||curLevel == 13){
-			transform.LookAt (directions [0]);
-		}
-
-		if((curLevel == 6 && count == 0) ||curLevel == 14){
+		if(curLevel == 14){
 			transform.LookAt (directions [0]);
 		}
 			
